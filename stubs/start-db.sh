@@ -4,7 +4,7 @@
 # loads src/schema.sql. Runs as root; safe to run again and again.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-export PATH="$PATH:/usr/sbin:/usr/bin"
+export PATH="$PATH:/usr/sbin"
 
 if ! command -v mariadbd >/dev/null; then
   echo "installing mariadb-server"

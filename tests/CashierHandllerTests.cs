@@ -18,16 +18,11 @@ public class CashierHandllerTests
         return c;
     }
 
-    DataRow Row(DataTable dt, Cashier c)
-    {
-        return dt.Rows.Cast<DataRow>().Single(r => (string)r["MelliCode"] == c.MelliCode);
-    }
-
     [Fact]
     public void InsertStoresEachValueInItsColumn()
     {
         Cashier c = Register();
-        DataRow r = Row(handler.ShowAll(), c);
+        DataRow r = handler.ShowAll().Rows.Cast<DataRow>().Single(row => (string)row["MelliCode"] == c.MelliCode);
         Assert.Equal(new[] { c.Name, c.Family, c.Mobile, c.Tel, c.Address, c.DateInsert, c.UserName, c.Password, c.MelliCode },
             new[] { "Name", "Family", "Mobile", "Tel", "Address", "DateInsert", "UserName", "Password", "MelliCode" }.Select(col => (string)r[col]));
     }
