@@ -25,7 +25,7 @@ namespace Bootik
         public bool Insert(Cashier C)
         {
             bool res = false;
-            StrSQL = "INSERT INTO Cashier VALUES (N'" + Safe(C.Name) + "',N'" + Safe(C.Family) + "',N'" + Safe(C.Mobile) + "',N'" + Safe(C.Tel) + "',N'" + Safe(C.Address) + "',N'" + Safe(C.DateInsert) + "',N'" + Safe(C.UserName) + "',N'" + Safe(C.Password) + "',N'" + Safe(C.MelliCode) + "');";
+            StrSQL = "INSERT INTO Cashier VALUES (N'" + Safe(C.Name) + "',N'" + Safe(C.Family) + "',N'" + Safe(C.Mobile) + "',N'" + Safe(C.Tel) + "',N'" + Safe(C.Address) + "',N'" + Safe(C.DateInsert) + "',N'" + Safe(C.UserName) + "',N'" + Safe(PasswordHash.Hash(C.Password)) + "',N'" + Safe(C.MelliCode) + "');";
             try
             {
                 DBcnn.ExecuteSQL(StrSQL);
@@ -62,7 +62,7 @@ namespace Bootik
             try
             {
                 DataBase DBcnn2 = new DataBase();
-                string strSQL = "update Cashier set Name=N'" + Safe(Name) + "',Family=N'" + Safe(Family) + "',MelliCode=N'" + Safe(MelliCode) + "',Address=N'" + Safe(Address) + "',Tel=N'" + Safe(Tel) + "',Mobile=N'" + Safe(Mobile) + "',UserName=N'" + Safe(UserName) + "',Password=N'" + Safe(Password) + "' where MelliCode=N'" + Safe(MelliCode) + "'";
+                string strSQL = "update Cashier set Name=N'" + Safe(Name) + "',Family=N'" + Safe(Family) + "',MelliCode=N'" + Safe(MelliCode) + "',Address=N'" + Safe(Address) + "',Tel=N'" + Safe(Tel) + "',Mobile=N'" + Safe(Mobile) + "',UserName=N'" + Safe(UserName) + "',Password=N'" + Safe(PasswordHash.Hash(Password)) + "' where MelliCode=N'" + Safe(MelliCode) + "'";
                 DBcnn2.ExecuteSQL(strSQL);
                 res = true;
             }
@@ -79,9 +79,9 @@ namespace Bootik
             try
             {
                 DataBase DBcnn2 = new DataBase();
-                if (DBcnn2.ExecuteSelectSQL("select * from Cashier where Id=N'" + CashierId + "' and Password=N'" + Safe(oldPass) + "'").Rows.Count > 0)
+                if (DBcnn2.ExecuteSelectSQL("select * from Cashier where Id=N'" + CashierId + "'").Rows.Cast<DataRow>().Any(r => PasswordHash.Verify(oldPass, r["Password"].ToString())))
                 {
-                    string strSQL = "update Cashier set Password=N'" + Safe(NewPass) + "' where Id=N'" + CashierId + "'";
+                    string strSQL = "update Cashier set Password=N'" + Safe(PasswordHash.Hash(NewPass)) + "' where Id=N'" + CashierId + "'";
                     DBcnn2.ExecuteSQL(strSQL);
                     res = true;
                 }
@@ -146,7 +146,7 @@ namespace Bootik
         public int GetId(string username, string pass)
         {
             int res = 0;
-            string strSQL = "select Id from Cashier where UserName=N'" + Safe(username) + "' and Password='" + Safe(pass) + "'";
+            string strSQL = "select Id, Password from Cashier where UserName=N'" + Safe(username) + "'";
             DataTable dt = new DataTable();
             try
             {
@@ -154,8 +154,8 @@ namespace Bootik
                 if (dt.Rows.Count > 0)
                 {
                     foreach (DataRow dr in dt.Rows)
-                        foreach (Object obj in dr.ItemArray)
-                            res = int.Parse(obj.ToString());
+                        if (PasswordHash.Verify(pass, dr["Password"].ToString()))
+                            res = int.Parse(dr["Id"].ToString());
                 }
                 else
                     res = 0;

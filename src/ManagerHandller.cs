@@ -28,7 +28,7 @@ namespace Bootik
             try
             {
                 DataBase DBcnn2 = new DataBase();
-                string strSQL = "update Manager set Name=N'" + Safe(M.Name) + "',Family=N'" + Safe(M.Family) + "',MelliCode=N'" + Safe(M.MelliCode) + "',Address=N'" + Safe(M.Address) + "',Tel=N'" + Safe(M.Tel) + "',Mobile=N'" + Safe(M.Mobile) + "',UserName=N'" + Safe(M.UserName) + "',Password=N'" + Safe(M.Password) + "' where MelliCode=N'" + Safe(M.MelliCode) + "'";
+                string strSQL = "update Manager set Name=N'" + Safe(M.Name) + "',Family=N'" + Safe(M.Family) + "',MelliCode=N'" + Safe(M.MelliCode) + "',Address=N'" + Safe(M.Address) + "',Tel=N'" + Safe(M.Tel) + "',Mobile=N'" + Safe(M.Mobile) + "',UserName=N'" + Safe(M.UserName) + "',Password=N'" + Safe(PasswordHash.Hash(M.Password)) + "' where MelliCode=N'" + Safe(M.MelliCode) + "'";
                 DBcnn2.ExecuteSQL(strSQL);
                 res = true;
             }
@@ -56,7 +56,7 @@ namespace Bootik
         public int GetId(string username, string pass)
         {
             int res = 0;
-            string strSQL = "select Id from Manager where UserName=N'" + Safe(username) + "' and Password='" + Safe(pass) + "'";
+            string strSQL = "select Id, Password from Manager where UserName=N'" + Safe(username) + "'";
             DataTable dt = new DataTable();
             try
             {
@@ -64,8 +64,8 @@ namespace Bootik
                 if (dt.Rows.Count > 0)
                 {
                     foreach (DataRow dr in dt.Rows)
-                        foreach (Object obj in dr.ItemArray)
-                            res = int.Parse(obj.ToString());
+                        if (PasswordHash.Verify(pass, dr["Password"].ToString()))
+                            res = int.Parse(dr["Id"].ToString());
                 }
                 else
                     res = 0;

@@ -8,7 +8,7 @@ CREATE TABLE Cashier (
     Address NVARCHAR(200),
     DateInsert NVARCHAR(20),
     UserName NVARCHAR(50),
-    Password NVARCHAR(50),
+    Password NVARCHAR(100),
     MelliCode NVARCHAR(20)
 );
 
@@ -21,8 +21,9 @@ CREATE TABLE Manager (
     Tel NVARCHAR(20),
     Mobile NVARCHAR(20),
     UserName NVARCHAR(50),
-    Password NVARCHAR(50)
+    Password NVARCHAR(100)
 );
 
+-- The first manager, admin with password admin, kept as PasswordHash.cs keeps every password.
 INSERT INTO Manager (Name, Family, MelliCode, Address, Tel, Mobile, UserName, Password)
-VALUES ('Admin', 'Manager', '0000000000', '', '', '', 'admin', 'admin');
+VALUES ('Admin', 'Manager', '0000000000', '', '', '', 'admin', 'YV//UKMpmGaK+6dBgx260w==:RceqOaDwhAxSBXQOUH+ky17ja3/q5RYh7SLr+jQJLEU=');

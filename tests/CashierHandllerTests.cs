@@ -23,8 +23,9 @@ public class CashierHandllerTests
     {
         Cashier c = Register();
         DataRow r = handler.ShowAll().Rows.Cast<DataRow>().Single(row => (string)row["MelliCode"] == c.MelliCode);
-        Assert.Equal(new[] { c.Name, c.Family, c.Mobile, c.Tel, c.Address, c.DateInsert, c.UserName, c.Password, c.MelliCode },
-            new[] { "Name", "Family", "Mobile", "Tel", "Address", "DateInsert", "UserName", "Password", "MelliCode" }.Select(col => (string)r[col]));
+        Assert.Equal(new[] { c.Name, c.Family, c.Mobile, c.Tel, c.Address, c.DateInsert, c.UserName, c.MelliCode },
+            new[] { "Name", "Family", "Mobile", "Tel", "Address", "DateInsert", "UserName", "MelliCode" }.Select(col => (string)r[col]));
+        Assert.NotEqual(c.Password, (string)r["Password"]);
     }
 
     [Fact]
@@ -62,8 +63,10 @@ public class CashierHandllerTests
         int id = handler.GetId(c.UserName, "pass");
         Assert.True(handler.Update("Reza", "Rezaei", "09120000000", "0210000000", "Shiraz", c.DateInsert, c.UserName + "e", "pass2", c.MelliCode));
         DataRow r = handler.ShowAll(id).Rows.Cast<DataRow>().Single();
-        Assert.Equal(new[] { "Reza", "Rezaei", "09120000000", "0210000000", "Shiraz", c.UserName + "e", "pass2", c.MelliCode },
-            new[] { "Name", "Family", "Mobile", "Tel", "Address", "UserName", "Password", "MelliCode" }.Select(col => (string)r[col]));
+        Assert.Equal(new[] { "Reza", "Rezaei", "09120000000", "0210000000", "Shiraz", c.UserName + "e", c.MelliCode },
+            new[] { "Name", "Family", "Mobile", "Tel", "Address", "UserName", "MelliCode" }.Select(col => (string)r[col]));
+        Assert.NotEqual("pass2", (string)r["Password"]);
+        Assert.Equal(id, handler.GetId(c.UserName + "e", "pass2"));
     }
 
     [Fact]

@@ -28,8 +28,9 @@ public class ManagerHandllerTests
         {
             Assert.True(handler.Update(m));
             DataRow r = handler.ShowAll().Rows.Cast<DataRow>().Single(row => (string)row["MelliCode"] == m.MelliCode);
-            Assert.Equal(new[] { "Sara", "Karimi", "Tabriz", "0411", "0914", "sara", "s'p" },
-                new[] { "Name", "Family", "Address", "Tel", "Mobile", "UserName", "Password" }.Select(col => (string)r[col]));
+            Assert.Equal(new[] { "Sara", "Karimi", "Tabriz", "0411", "0914", "sara" },
+                new[] { "Name", "Family", "Address", "Tel", "Mobile", "UserName" }.Select(col => (string)r[col]));
+            Assert.NotEqual("s'p", (string)r["Password"]);
             Assert.True(handler.GetId("sara", "s'p") > 0);
         }
         finally
@@ -41,6 +42,6 @@ public class ManagerHandllerTests
     [Fact]
     public void ShowAllHoldsTheFirstManager()
     {
-        Assert.Contains(handler.ShowAll().Rows.Cast<DataRow>(), r => (string)r["UserName"] == "admin" && (string)r["Name"] == "Admin");
+        Assert.Contains(handler.ShowAll().Rows.Cast<DataRow>(), r => (string)r["UserName"] == "admin" && (string)r["Name"] == "Admin" && (string)r["Password"] != "admin");
     }
 }
